@@ -15,7 +15,7 @@ namespace PrivateCard
 
         public SollevoBelediyesi()
         {
-            _path = "https://kys.sollevo.example/get-card-scanner";
+            _path = ConfigurationManager.AppSettings["SollevoBelPath"] ?? "https://kys.sollevo.example/get-card-scanner";
 
             // A missing or non-integer SollevoBelPoolId stops construction, so Factory.Instance()
             // throws too.
