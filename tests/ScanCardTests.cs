@@ -17,7 +17,9 @@ namespace Tests
         [Fact]
         public async Task ScanOfKnownCardSucceeds()
         {
-            var response = await Factory.Instance().Api.ScanCardAsync("1001", 10);
+            var scan = Factory.Instance().Api.ScanCardAsync("1001", 10);
+            Assert.False(scan.IsCompleted);
+            var response = await scan;
 
             Assert.True(response.Success);
             Assert.NotNull(response.ProcessId);

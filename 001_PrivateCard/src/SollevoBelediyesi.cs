@@ -44,10 +44,10 @@ namespace PrivateCard
 
                     client.DefaultRequestHeaders.Add("api_secret", "YOUR_API_SECRET");
 
-                    var response = client.PostAsync(_path, postData).Result;
+                    var response = await client.PostAsync(_path, postData);
 
                     // The body is parsed regardless of the HTTP status code.
-                    var result = JsonConvert.DeserializeObject<CardScanResponse>(response.Content.ReadAsStringAsync().Result);
+                    var result = JsonConvert.DeserializeObject<CardScanResponse>(await response.Content.ReadAsStringAsync());
 
                     // Success depends only on the message text, compared case-sensitively; Code is
                     // passed through unchanged.
